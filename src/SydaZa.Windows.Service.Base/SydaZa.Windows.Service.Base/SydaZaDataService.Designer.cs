@@ -30,6 +30,7 @@ namespace SydaZa.Windows.Service.Base
         {
             components = new System.ComponentModel.Container();
             this.ServiceName = "SydaZaDataService";
+            this.CanPauseAndContinue = true;
         }
 
         #endregion

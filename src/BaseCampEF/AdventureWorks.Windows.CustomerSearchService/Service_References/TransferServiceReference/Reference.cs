@@ -14,14 +14,12 @@ namespace SydaZa.Windows.Service.Base.TransferServiceReference {
     public interface ITransfer {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITransfer/UploadFile", ReplyAction="http://tempuri.org/ITransfer/UploadFileResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         UploadFileResponse UploadFile(RemoteFileInfo request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITransfer/UploadFile", ReplyAction="http://tempuri.org/ITransfer/UploadFileResponse")]
         System.Threading.Tasks.Task<UploadFileResponse> UploadFileAsync(RemoteFileInfo request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITransfer/DownloadFile", ReplyAction="http://tempuri.org/ITransfer/DownloadFileResponse")]
-        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         RemoteFileInfo DownloadFile(DownloadRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITransfer/DownloadFile", ReplyAction="http://tempuri.org/ITransfer/DownloadFileResponse")]
