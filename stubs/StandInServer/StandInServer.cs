@@ -43,9 +43,8 @@ namespace StandInServer
         {
             var server = new StandInServer(new Guid(args[0]), args[1], AppDomain.CurrentDomain.BaseDirectory);
             server.Open(ServiceModelSectionGroup.GetSectionGroup(ConfigurationManager.OpenExeConfiguration(typeof(IBase).Assembly.Location)));
-            Console.WriteLine("Stand-in SydaZa server listening; Enter stops it.");
-            Console.ReadLine();
-            server.Close();
+            Console.WriteLine("Stand-in SydaZa server listening; kill it to stop it.");
+            System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
         }
 
         public void Open(ServiceModelSectionGroup serviceModel)
