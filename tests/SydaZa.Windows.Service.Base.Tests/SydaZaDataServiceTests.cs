@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.ServiceModel.Configuration;
 using System.Threading;
@@ -75,9 +76,13 @@ namespace SydaZa.Windows.Service.Base.Tests
         public void AWrongKeyIsRefusedAndNothingIsProcessed()
         {
             StartServer("AnotherKey");
-            new SydaZaDataService();
+            var service = new SydaZaDataService();
             Assert.Contains("Organisation Token or Key Invalid", File.ReadAllText(LogFile));
             Assert.EndsWith(Guid.Empty.ToString(), Assert.Single(server.Calls));
+            // the service host's start fails with the reason
+            var start = Assert.Throws<TargetInvocationException>(() => typeof(SydaZaDataService).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, new object[] { new string[0] }));
+            Assert.Contains("Organisation Token or Key Invalid", start.InnerException.Message);
+            Assert.DoesNotContain("Service Started", File.ReadAllText(LogFile));
         }
 
         [Fact]

@@ -86,6 +86,11 @@ namespace SydaZa.Windows.Service.Base
 
         protected override void OnStart(string[] args)
         {
+            // The constructor creates no timer when the session is refused: the service does not start
+            if (timer == null)
+            {
+                throw new InvalidOperationException("Organisation Token or Key Invalid - service not started");
+            }
             logger.Info("Lorvotor BIT Windows Service Started");
             // Initiate First Run
             logger.Info("Initiating first Run");
