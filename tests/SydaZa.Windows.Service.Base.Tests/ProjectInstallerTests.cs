@@ -1,4 +1,6 @@
 using System;
+using System.Configuration;
+using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -49,6 +51,13 @@ namespace SydaZa.Windows.Service.Base.Tests
             config = File.ReadAllText(Path.Combine(integratedSecurity, ConfigName));
             Assert.Contains("connectionString=\"Data Source=DbServer;Initial Catalog=Sales;Integrated Security=true;Connect Timeout=360\"", config);
             Assert.Contains("value=\"" + integratedSecurity + "\"", config);
+
+            // a key, password and folder with the characters that XML and connection strings give a meaning
+            var specialCharacters = InstallCopy("/token=6F9619FF-8B86-D011-B42D-00C04FC964FF", "/securitykey=Key&<", "/server=DbServer", "/database=Sales", "/username=Reader", "/password=Pa;ss&<'", "/datafolder=/srv/R&D");
+            var configuration = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(specialCharacters, ConfigName) }, ConfigurationUserLevel.None);
+            var connection = new DbConnectionStringBuilder { ConnectionString = configuration.ConnectionStrings.ConnectionStrings["SourceSystem"].ConnectionString };
+            Assert.Equal("Pa;ss&<'", connection["Password"]);
+            Assert.Equal("/srv/R&D", configuration.AppSettings.Settings["DataFolder"].Value);
         }
     }
 }

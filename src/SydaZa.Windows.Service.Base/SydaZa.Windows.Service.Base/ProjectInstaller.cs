@@ -3,6 +3,8 @@ using System.Configuration.Install;
 using System.ComponentModel;
 using System.ServiceProcess;
 using System.IO;
+using System.Security;
+using System.Text;
 
 
 namespace SydaZa.Windows.Service.Base
@@ -37,8 +39,8 @@ namespace SydaZa.Windows.Service.Base
             log.WriteLine("Confguration File read : " + configFile.Length.ToString());
 
 
-            configFile = configFile.Replace("{OrganisationToken}", Context.Parameters["token"]);
-            configFile = configFile.Replace("{SecurityKey}", Context.Parameters["securitykey"]);
+            configFile = configFile.Replace("{OrganisationToken}", SecurityElement.Escape(Context.Parameters["token"]));
+            configFile = configFile.Replace("{SecurityKey}", SecurityElement.Escape(Context.Parameters["securitykey"]));
 
             log.WriteLine("Organisation Settings Updated");
 
@@ -47,22 +49,22 @@ namespace SydaZa.Windows.Service.Base
 
             if (Context.Parameters["username"] != string.Empty)
             {
-                connString = connString.Replace("{Server}", Context.Parameters["server"]);
-                connString = connString.Replace("{Database}", Context.Parameters["database"]);
-                connString = connString.Replace("{Username}", Context.Parameters["username"]);
-                connString = connString.Replace("{Password}", Context.Parameters["password"]);
+                connString = connString.Replace("{Server}", ConnectionStringValue(Context.Parameters["server"]));
+                connString = connString.Replace("{Database}", ConnectionStringValue(Context.Parameters["database"]));
+                connString = connString.Replace("{Username}", ConnectionStringValue(Context.Parameters["username"]));
+                connString = connString.Replace("{Password}", ConnectionStringValue(Context.Parameters["password"]));
 
-                configFile = configFile.Replace("{ConnectionString}", connString);
+                configFile = configFile.Replace("{ConnectionString}", SecurityElement.Escape(connString));
 
                 log.WriteLine("Connection String with Username and Password Updated");
 
             }
             else
             {
-                trustedConnString = trustedConnString.Replace("{Server}", Context.Parameters["server"]);
-                trustedConnString = trustedConnString.Replace("{Database}", Context.Parameters["database"]);
+                trustedConnString = trustedConnString.Replace("{Server}", ConnectionStringValue(Context.Parameters["server"]));
+                trustedConnString = trustedConnString.Replace("{Database}", ConnectionStringValue(Context.Parameters["database"]));
 
-                configFile = configFile.Replace("{ConnectionString}", trustedConnString);
+                configFile = configFile.Replace("{ConnectionString}", SecurityElement.Escape(trustedConnString));
 
                 log.WriteLine("Conection String with Integrated Security Updated");
             }
@@ -70,7 +72,7 @@ namespace SydaZa.Windows.Service.Base
             log.WriteLine("Supplied Data Folder *" + Context.Parameters["datafolder"] + "*");
             string dataLocation = Context.Parameters["datafolder"] == @"\\" ? dir : Context.Parameters["datafolder"];
             log.WriteLine(dataLocation );
-            configFile = configFile.Replace("{DataFolder}", dataLocation);
+            configFile = configFile.Replace("{DataFolder}", SecurityElement.Escape(dataLocation));
 
             log.WriteLine("Data Folder Settings Updated");
 
@@ -83,6 +85,14 @@ namespace SydaZa.Windows.Service.Base
 
             return;
 
+        }
+
+        // A value as a connection string holds it: quoted when it has a ';', a quote or an '='
+        private static string ConnectionStringValue(string value)
+        {
+            StringBuilder keyValue = new StringBuilder();
+            System.Data.Common.DbConnectionStringBuilder.AppendKeyValuePair(keyValue, "v", value);
+            return keyValue.ToString().Substring(2);
         }
 
   
