@@ -149,6 +149,13 @@ namespace SydaZa.Windows.Service.Base.Tests
             Assert.StartsWith("UploadFile Log LogFile " + new Guid(Token) + " ", upload);
             Assert.True(new FileInfo(Path.Combine(folder, "uploads", upload.Substring("UploadFile Log ".Length))).Length > 100000);
             Assert.False(File.Exists(LogFile) && File.ReadAllText(LogFile).Contains("xxx"));
+
+            // an upload that fails leaves the log open to the lines that say so
+            Directory.Delete(Path.Combine(folder, "uploads"), true);
+            File.WriteAllText(Path.Combine(folder, "uploads"), "");
+            File.WriteAllText(LogFile, new string('x', 100000));
+            new SydaZaDataService().Process();
+            Assert.Contains("Upload Log File Error", File.ReadAllText(LogFile));
         }
 
         [Fact]

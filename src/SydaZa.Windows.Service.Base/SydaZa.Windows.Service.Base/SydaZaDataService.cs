@@ -404,13 +404,15 @@ namespace SydaZa.Windows.Service.Base
                     if (transferClient.IsAlive())
                     {
                         transferClient.UploadFile(remoteFilefile);
-                        streamToUpload.Close();
                         returnValue = true;
                     }
+                    streamToUpload.Close();
 
                 }
                 catch (Exception ex1)
                 {
+                    // the open stream would keep the log from being written
+                    streamToUpload.Close();
                     logger.Info("TransferClient Service not available");
                     throw ex1;
                 }
