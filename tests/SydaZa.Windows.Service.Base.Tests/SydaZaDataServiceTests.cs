@@ -161,8 +161,8 @@ namespace SydaZa.Windows.Service.Base.Tests
         [Fact]
         public void UnderMonoServiceTheServiceRunsPausesContinuesAndStops()
         {
-            StartServer("ServiceKey");
-            var dir = ProjectInstallerTests.InstallCopy("/token=" + Token, "/securitykey=ServiceKey", "/server=localhost", "/database=SydaZa", "/username=", "/password=", @"/datafolder=\\");
+            StartServer(Key);
+            var dir = ProjectInstallerTests.InstallCopy("/token=" + Token, "/securitykey=" + Key, "/server=localhost", "/database=SydaZa", "/username=", "/password=", @"/datafolder=\\");
             var lockFile = Path.Combine(dir, "service.lock");
             var log = Path.Combine(dir, "SydaZaDataService.log");
             ProjectInstallerTests.Run("mono-service", "-l:" + lockFile + " -d:" + dir + " SydaZa.Windows.Service.Base.exe");
@@ -183,6 +183,12 @@ namespace SydaZa.Windows.Service.Base.Tests
                 }
             }
             Assert.Equal(1, Served("UpdateInstanceConfiguration 1"));
+
+            // a cycle that ends after a pause leaves its timer stopped
+            var service = new SydaZaDataService();
+            typeof(SydaZaDataService).GetMethod("OnPause", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, null);
+            service.OnTimer(null, null);
+            Assert.False(((System.Timers.Timer)typeof(SydaZaDataService).GetField("timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service)).Enabled);
         }
 
         private static void WaitForLog(string log, string line)

@@ -21,6 +21,7 @@ namespace SydaZa.Windows.Service.Base
 
         private System.DateTime processLastRunOn;
         private bool runProcess = false;
+        private bool paused = false;
 
 
 
@@ -109,6 +110,7 @@ namespace SydaZa.Windows.Service.Base
         {
             logger.Info("Lorvotor BIT Windows Service Paused");
             base.OnPause();
+            paused = true;
             timer.Stop();
         }
 
@@ -117,6 +119,7 @@ namespace SydaZa.Windows.Service.Base
         {
             logger.Info("Lorvotor BIT Windows Service Continue");
             base.OnContinue();
+            paused = false;
             timer.Start();
    
         }
@@ -125,7 +128,11 @@ namespace SydaZa.Windows.Service.Base
         public void OnTimer(object sender, System.Timers.ElapsedEventArgs args)
         {
             Process();
-            timer.Start();
+            // a pause that came during the cycle keeps the timer stopped
+            if (!paused)
+            {
+                timer.Start();
+            }
         }
 
         public void Process()
