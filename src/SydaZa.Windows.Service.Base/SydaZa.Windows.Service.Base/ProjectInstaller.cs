@@ -87,7 +87,7 @@ namespace SydaZa.Windows.Service.Base
 
         }
 
-        // A value as a connection string holds it: quoted when it has a ';', a quote or an '='
+        // A value as a connection string holds it: quoted, as DbConnectionStringBuilder quotes it, where it needs quotes
         private static string ConnectionStringValue(string value)
         {
             StringBuilder keyValue = new StringBuilder();
