@@ -323,7 +323,7 @@ namespace SydaZa.Windows.Service.Base
                 byte[] buffer = new byte[65000];
                 int bytesRead = 0;
 
-                while ((bytesRead = fileData.Read(buffer, 0, 65000)) > 0)
+                while ((bytesRead = fileData.Read(buffer, 0, buffer.Length)) > 0)
                 {
                     memStream.Write(buffer, 0, bytesRead);
                 }
@@ -396,7 +396,7 @@ namespace SydaZa.Windows.Service.Base
                 FileStream streamToUpload = new FileStream(logfileLocation, FileMode.Open, FileAccess.Read);
 
 
-                TransferServiceReference.RemoteFileInfo remoteFilefile = new TransferServiceReference.RemoteFileInfo
+                TransferServiceReference.RemoteFileInfo remoteFile = new TransferServiceReference.RemoteFileInfo
                 {
                     FileName = "LogFile " + this.organisationToken + " " + System.DateTime.Now.ToString("dd-MMM-yyyy-hh-mm-ss") + ".txt",
                     Length = logFile.Length,
@@ -410,7 +410,7 @@ namespace SydaZa.Windows.Service.Base
                 {
                     if (transferClient.IsAlive())
                     {
-                        transferClient.UploadFile(remoteFilefile);
+                        transferClient.UploadFile(remoteFile);
                         returnValue = true;
                     }
                     streamToUpload.Close();
